@@ -55,11 +55,7 @@ namespace Dut_Config_2
          public int addr_fl_auto_send = 25; //Флаг автоматической передачи данных по последовательному порту
          public int addr_period_auto = 26; //Период автоматической передачи данных по последовательному порту, в триггерах
          public int addr_omni_net_mode = 27; //Режим полав. период support/full
-         /// <summary>
-         /// This shares word 12 with addr_U_t, which is the first word of the U_T float. Writing
-         /// OMNI_ERROR therefore overwrites half of U_T, and the reverse also holds.
-         /// </summary>
-         public int addr_omni_error = 12; //Отклонение Добавки Вольтметра Половинный период в омнетиках, мс
+         public int addr_omni_error = 28; //Отклонение Добавки Вольтметра Половинный период в омнетиках, мс
          public int addr_max_N = 29; //Количество точек в полиноме (запись используется для передачи данных в DUT)
          public int addr_N_point = 30; //Номер текущей точки, отправляемой в полином
          public int addr_id = 31; // Уникальный ID устройства

@@ -46,6 +46,16 @@ namespace Dut_Config_2.Tests
         }
 
         [Fact]
+        public void OmniErrorAndUtDoNotOverlap()
+        {
+            MBRegister r = new MBRegister();
+            r.U_T = 1.25f;
+            r.OMNI_ERROR = 0xABCD;
+            Assert.Equal(1.25f, r.U_T);
+            Assert.Equal(0xABCD, r.OMNI_ERROR);
+        }
+
+        [Fact]
         public void CodedFlagShowsTextsAndAcceptsOnlyKnownOnes()
         {
             MBRegister r = new MBRegister();
