@@ -1,6 +1,8 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Threading;
+using System.Xml.Serialization;
 using Xunit;
 
 namespace Dut_Config_2.Tests
@@ -125,5 +127,38 @@ namespace Dut_Config_2.Tests
             }
         }
 
+        [Fact]
+        public void SettingsFileKeepsAddressesAndCalibration()
+        {
+            MBRegister r = new MBRegister();
+            r.addr_liter = 40;
+            r.addres_poly = 14000;
+            r.last_used_port = "COM3";
+            r.init_directory = "/tmp/dut";
+            r.polinom[0] = new polinom { Stroka = "1,5", Znachenie = 1.5f };
+            r.polinom[1] = new polinom { Stroka = "-2", Znachenie = -2f };
+            r.otrezki[0] = new kus_lin { Nomer = 1, X = 10f, Y = 20f };
+            r.otrezki[1] = new kus_lin { Nomer = 2, X = 30f, Y = 40f };
+            r.Count_otrezki = 2;
+
+            XmlSerializer ser = new XmlSerializer(typeof(MBRegister));
+            StringWriter w = new StringWriter();
+            ser.Serialize(w, r);
+            string xml = w.ToString();
+            Assert.DoesNotContain("<reg>", xml);
+            Assert.DoesNotContain("<size>", xml);
+
+            MBRegister l = (MBRegister)ser.Deserialize(new StringReader(xml));
+            Assert.Equal(40, l.addr_liter);
+            Assert.Equal(14000u, l.addres_poly);
+            Assert.Equal("COM3", l.last_used_port);
+            Assert.Equal("/tmp/dut", l.init_directory);
+            Assert.Equal("1,5", l.polinom[0].Stroka);
+            Assert.Equal(-2f, l.polinom[1].Znachenie);
+            Assert.Equal(2, l.Count_otrezki);
+            Assert.Equal(30f, l.otrezki[1].X);
+            Assert.Equal(40f, l.otrezki[1].Y);
+            Assert.Equal(2, l.otrezki[1].Nomer);
+        }
     }
 }
