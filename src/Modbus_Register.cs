@@ -220,7 +220,7 @@ namespace Dut_Config_2
                 // settings, and any unknown code shows the _X text. The setter only accepts the
                 // exact _0 or _1 strings. Any other string, including the _X text, leaves the
                 // register unchanged.
-                switch ((ushort)temp)
+                switch (temp)
                 {
                      case 0:
                         result = Properties.Settings.Default.FL_TERMO_0;
@@ -257,7 +257,7 @@ namespace Dut_Config_2
             {
                 string result = "";
                 ushort temp = GetRegsSHORT(addr_type_appr);
-                switch ((ushort)temp)
+                switch (temp)
                 {
                      case 0:
                         result = Properties.Settings.Default.type_appr_0;
@@ -314,7 +314,7 @@ namespace Dut_Config_2
             {
                 string result = "";
                 ushort temp = GetRegsSHORT(addr_type_average);
-                switch ((ushort)temp)
+                switch (temp)
                 {
                      case 0:
                         result = Properties.Settings.Default.type_average_0;
@@ -351,7 +351,7 @@ namespace Dut_Config_2
             {
                 string result = "";
                 ushort temp = GetRegsSHORT(addr_fl_termo_correct);
-                switch ((ushort)temp)
+                switch (temp)
                 {
                      case 0:
                         result = Properties.Settings.Default.fl_termo_correct_0;
@@ -406,7 +406,7 @@ namespace Dut_Config_2
                 // The register holds a smoothing coefficient, and the property shows its
                 // reciprocal scaled by 3.5. For example, a stored 0.35 reads as 10. A stored 0
                 // gives positive infinity, because float division does not throw.
-                result = ((float)((float)7 / (float)2) / (float)result);
+                result = (7.0f / 2.0f) / result;
                 return result;
             }
             set
@@ -434,7 +434,7 @@ namespace Dut_Config_2
             {
                 string result = "";
                 ushort temp = GetRegsSHORT(addr_fl_auto_send);
-                switch ((ushort)temp)
+                switch (temp)
                 {
                      case 0:
                         result = Properties.Settings.Default.fl_auto_send_0;
@@ -493,7 +493,7 @@ namespace Dut_Config_2
             {
                 string result = "";
                 ushort temp = GetRegsSHORT(addr_omni_net_mode);
-                switch ((ushort)temp)
+                switch (temp)
                 {
                      case 0:
                         result = Properties.Settings.Default.omni_net_mode_0;
@@ -650,7 +650,7 @@ namespace Dut_Config_2
             {
                 string result = "";
                 ushort temp = GetRegsSHORT(addr_error);
-                switch ((ushort)temp)
+                switch (temp)
                 {
                      case 300:
                         result = Properties.Settings.Default.error_300;
