@@ -77,8 +77,7 @@ namespace Dut_Config_2
         {
             get
             {
-                 float result = GetRegsFLOAT(addr_liter);
-                return result;
+                return GetRegsFLOAT(addr_liter);
             }
             set
             {
@@ -97,8 +96,7 @@ namespace Dut_Config_2
         {
             get
             {
-                 float result = GetRegsFLOAT(addr_procent_l);
-                return result;
+                return GetRegsFLOAT(addr_procent_l);
             }
             set
             {
@@ -115,8 +113,7 @@ namespace Dut_Config_2
         {
             get
             {
-                float result = GetRegsFLOAT(addr_dot_frequency);
-                return result;
+                return GetRegsFLOAT(addr_dot_frequency);
             }
             set
             {
@@ -131,8 +128,7 @@ namespace Dut_Config_2
         {
             get
             {
-                float result = GetRegsFLOAT(addr_dot_frequency_core);
-                return result;
+                return GetRegsFLOAT(addr_dot_frequency_core);
             }
             set
             {
@@ -147,8 +143,7 @@ namespace Dut_Config_2
         {
             get
             {
-                float result = GetRegsFLOAT(addr_DOT_period);
-                return result;
+                return GetRegsFLOAT(addr_DOT_period);
             }
             set
             {
@@ -163,8 +158,7 @@ namespace Dut_Config_2
         {
             get
             {
-                float result = GetRegsFLOAT(addr_DOT_period_core);
-                return result;
+                return GetRegsFLOAT(addr_DOT_period_core);
             }
             set
             {
@@ -179,8 +173,7 @@ namespace Dut_Config_2
         {
             get
             {
-                float result = GetRegsFLOAT(addr_U_t);
-                return result;
+                return GetRegsFLOAT(addr_U_t);
             }
             set
             {
@@ -198,8 +191,7 @@ namespace Dut_Config_2
                 // The word is reinterpreted as signed, so a register value of 0xFFFF reads as -1.
                 // Negative temperatures depend on this cast, and the setter casts back the same
                 // way.
-                Int16 result = (Int16)GetRegsSHORT(addr_t);
-                return result;
+                return (Int16)GetRegsSHORT(addr_t);
             }
             set
             {
@@ -294,8 +286,7 @@ namespace Dut_Config_2
             {
                 // The 32-bit value is read from two words and widened to UInt64, so the upper 32
                 // bits are always zero.
-                UInt64 result = GetRegsLONG(addr_version_po);
-                return result;
+                return GetRegsLONG(addr_version_po);
             }
             set
             {
@@ -386,8 +377,7 @@ namespace Dut_Config_2
         {
             get
             {
-                UInt16 result = GetRegsSHORT(addr_time);
-                return result;
+                return GetRegsSHORT(addr_time);
             }
             set
             {
@@ -475,8 +465,7 @@ namespace Dut_Config_2
         {
             get
             {
-                UInt16 result = GetRegsSHORT(addr_period_auto);
-                return result;
+                return GetRegsSHORT(addr_period_auto);
             }
             set
             {
@@ -528,8 +517,7 @@ namespace Dut_Config_2
         {
             get
             {
-                UInt16 result = GetRegsSHORT(addr_omni_error);
-                return result;
+                return GetRegsSHORT(addr_omni_error);
             }
             set
             {
@@ -544,8 +532,7 @@ namespace Dut_Config_2
         {
             get
             {
-                UInt16 result = GetRegsSHORT(addr_max_N);
-                return result;
+                return GetRegsSHORT(addr_max_N);
             }
             set
             {
@@ -580,8 +567,7 @@ namespace Dut_Config_2
         {
             get
             {
-                UInt16 result = GetRegsSHORT(addr_N_point);
-                return result;
+                return GetRegsSHORT(addr_N_point);
             }
             set
             {
@@ -612,8 +598,7 @@ namespace Dut_Config_2
         {
             get
             {
-                UInt16 result = GetRegsSHORT(addr_id);
-                return result;
+                return GetRegsSHORT(addr_id);
             }
             set
             {
@@ -628,8 +613,7 @@ namespace Dut_Config_2
         {
             get
             {
-                UInt64 result = GetRegsLONG(addr_baudrate);
-                return result;
+                return GetRegsLONG(addr_baudrate);
             }
             set
             {
@@ -696,8 +680,7 @@ namespace Dut_Config_2
         {
             get
             {
-                UInt16 result = GetRegsSHORT(addr_password);
-                return result;
+                return GetRegsSHORT(addr_password);
             }
             set
             {
@@ -712,8 +695,7 @@ namespace Dut_Config_2
         {
             get
             {
-                float result = GetRegsFLOAT(addr_F_min);
-                return result;
+                return GetRegsFLOAT(addr_F_min);
             }
             set
             {
@@ -728,8 +710,7 @@ namespace Dut_Config_2
         {
             get
             {
-                float result = GetRegsFLOAT(addr_F_max);
-                return result;
+                return GetRegsFLOAT(addr_F_max);
             }
             set
             {
@@ -833,8 +814,7 @@ namespace Dut_Config_2
             Modbus.memrevercy(buf_temp, 4);
             
             System.Buffer.BlockCopy(buf_temp, 0, buf_rd, 0, 4);
-            float result = buf_rd[0];
-            return result;
+            return buf_rd[0];
         }
         /// <summary>
         /// записать данные в регистр Modbus
@@ -867,8 +847,7 @@ namespace Dut_Config_2
             Modbus.memrevercy(buf_temp, 2);
 
             System.Buffer.BlockCopy(buf_temp, 0, buf_rd, 0, 2);
-            ushort result = buf_rd[0];
-            return result;
+            return buf_rd[0];
         }
         /// <summary>
         /// записать данные в регистр Modbus
@@ -902,8 +881,7 @@ namespace Dut_Config_2
             Modbus.memrevercy(buf_temp, 4);
 
             System.Buffer.BlockCopy(buf_temp, 0, buf_rd, 0, 4);
-            uint result = buf_rd[0];
-            return result;
+            return buf_rd[0];
         }
         /// <summary>
         /// записать данные в регистр Modbus
