@@ -407,8 +407,7 @@ namespace Dut_Config_2
                 if (value < 5)
                     value = 5;
                 value =  ( 7.0f / 2.0f) /value;                
-                // After the lower clamp at 5 the result cannot exceed 0.7, so this branch only
-                // acts on a NaN-free path when the value is already out of range.
+                // After the lower clamp at 5 the result cannot exceed 0.7, so this branch never acts.
                 if (value > 1)
                     value = 1;
                 SetRegsFLOAT(value, addr_alfa);
